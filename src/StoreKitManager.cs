@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty store manager with no purchase logic.
+/// </summary>
+public class StoreKitManager : MonoBehaviour
+{
+}
