@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class LongCheerSdk : MonoBehaviour {
 
-	private AndroidJavaClass cls_CompassActivity=null;  
+	private AndroidJavaClass cls_SdkActivity=null;  
 	private AndroidJavaObject sdkObject;
 	public long buyID;
 	public string productId;
@@ -14,11 +14,11 @@ public class LongCheerSdk : MonoBehaviour {
 
 	public void init()
 	{
-		using (cls_CompassActivity = new AndroidJavaClass("com.miob.dream.finger.UnityInterFaceActivity"))
+		using (cls_SdkActivity = new AndroidJavaClass("com.miob.dream.finger.UnityInterFaceActivity"))
 		{
 			// The native object is kept after the class handle is disposed; if it comes back null,
 			// every later Call will throw.
-			sdkObject=cls_CompassActivity.CallStatic<AndroidJavaObject>("getInstance");
+			sdkObject=cls_SdkActivity.CallStatic<AndroidJavaObject>("getInstance");
 			if (sdkObject==null) 
 			{
 				Debug.Log("空了，执行个毛啊");

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class SDKManager : MonoBehaviour {
 
-	private AndroidJavaClass cls_CompassActivity=null;  
+	private AndroidJavaClass cls_SdkActivity=null;  
 	private AndroidJavaObject sdkObject;
 	public string type;
 	public long buyID;
@@ -16,9 +16,9 @@ public class SDKManager : MonoBehaviour {
 
 	public void init()
 	{
-		using (cls_CompassActivity = new AndroidJavaClass("com.dreamwork.unity3d_androidapi.SdkManagerActivity"))
+		using (cls_SdkActivity = new AndroidJavaClass("com.dreamwork.unity3d_androidapi.SdkManagerActivity"))
 		{
-			sdkObject=cls_CompassActivity.CallStatic<AndroidJavaObject>("getSdkActivity");
+			sdkObject=cls_SdkActivity.CallStatic<AndroidJavaObject>("getSdkActivity");
 			if (sdkObject==null) 
 			{
 				Debug.Log("空了，执行个毛啊");
