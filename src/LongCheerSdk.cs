@@ -57,20 +57,20 @@ public class LongCheerSdk : MonoBehaviour {
 	/// <summary>
 	/// Stores the order fields before paying so the login callback can log them later.
 	/// </summary>
-	public void setPayShop(string str , int pPrice ,string url, string produceName)
+	public void setPayShop(string orderId , int pPrice ,string url, string productName)
 	{
-		strString=str;
+		strString=orderId;
 		productPrice = pPrice;
 		this.url=url;
-		productName=produceName;
+		this.productName=productName;
 		payShop(strString, this.url, productPrice,productName);
 	}
-	public  void payShop(string strString,string url, int pPrice,string productName)
+	public  void payShop(string orderId,string url, int pPrice,string productName)
 	{
-       Debug.Log("支付购买咯:"+url+"订单号:"+strString);
+       Debug.Log("支付购买咯:"+url+"订单号:"+orderId);
 		// Argument order here (order, price, address, name) differs from this method's own
 		// parameter order.
-		sdkObject.Call("MioSdkPay", strString,pPrice, url,productName);
+		sdkObject.Call("MioSdkPay", orderId,pPrice, url,productName);
 	}
 
 	/// <summary>
