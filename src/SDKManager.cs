@@ -48,9 +48,9 @@ public class SDKManager : MonoBehaviour {
 		Debug.Log("执行了登陆");
 		}
 	}  
-	public void setLogined(string boo)
+	public void setLogined(string logined)
 	{
-		isLogined=boo;
+		isLogined=logined;
 		Debug.Log("登陆了的哦");
 	}
 	//调用是否登陆
@@ -83,11 +83,11 @@ public class SDKManager : MonoBehaviour {
 		// The id is passed to native code as a decimal string, not a long.
 		sdkObject.Call("setPayId" ,buyID+string.Empty);
 	}
-	public void payShop(string productName,int productPrice,int productOrginalPrice,string productDescription)
+	public void payShop(string productName,int productPrice,int productOriginalPrice,string productDescription)
 	{
 		Debug.Log("支付购买咯");
 		// productId is the field set elsewhere, not a parameter; it is sent as-is even when unset.
-		sdkObject.Call("payCenter", productId,productName,productPrice,productOrginalPrice,productDescription);
+		sdkObject.Call("payCenter", productId,productName,productPrice,productOriginalPrice,productDescription);
 	}
 
 	public void sendBuySuccessed(string s)
